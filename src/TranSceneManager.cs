@@ -22,7 +22,7 @@ public class TranSceneManager : MonoBehaviour
 	public GameObject star3;
 	public GameObject buttons;
 	/// <summary>
-	/// Completion panel that Awake shows in place of the buttons object once the stored "Levels"
+	/// Completion panel that Awake shows in place of the buttons object once the stored "LevelIs"
 	/// value reaches the category's last level.
 	/// </summary>
 	public GameObject doneCata;
@@ -46,25 +46,25 @@ public class TranSceneManager : MonoBehaviour
 		// star values in Update and the stored best scores all use.
 		Clock.score *= 100;
 
-		// When the stored "Levels" value reaches 10 for categories 1 and 2, or 9 for categories 3
+		// When the stored "LevelIs" value reaches 10 for categories 1 and 2, or 9 for categories 3
 		// and 4, the completion panel is shown and the normal buttons are hidden, so NextLevel and
 		// Restart cannot be pressed. The four checks differ only in category and threshold.
-		if (CatagorSceneMananger.catagorSet == 1 && PlayerPrefs.GetInt("Levels") == 10) 
+		if (CatagorSceneMananger.catagorSet == 1 && PlayerPrefs.GetInt("LevelIs") == 10) 
 		{
 			doneCata.SetActive (true);
 			buttons.SetActive (false);
 		}
-		if (CatagorSceneMananger.catagorSet == 2 && PlayerPrefs.GetInt("Levels") == 10) 
+		if (CatagorSceneMananger.catagorSet == 2 && PlayerPrefs.GetInt("LevelIs") == 10) 
 		{
 			doneCata.SetActive (true);
 			buttons.SetActive (false);
 		}
-		if(CatagorSceneMananger.catagorSet == 3 && PlayerPrefs.GetInt("Levels") == 9)
+		if(CatagorSceneMananger.catagorSet == 3 && PlayerPrefs.GetInt("LevelIs") == 9)
 		{
 			doneCata.SetActive (true);
 			buttons.SetActive (false);
 		}
-		if(CatagorSceneMananger.catagorSet == 4 && PlayerPrefs.GetInt("Levels") == 9)
+		if(CatagorSceneMananger.catagorSet == 4 && PlayerPrefs.GetInt("LevelIs") == 9)
 		{
 			doneCata.SetActive (true);
 			buttons.SetActive (false);

@@ -40,7 +40,9 @@ public class ClockTests : GameTest
 		Assert.Equal(("10", 0.5f), (clock.clock.text, clock.calculateScore));
 		Engine.Run(2.5f);
 		Assert.Equal(("8", 0.5f), (clock.clock.text, clock.calculateScore));
-		Engine.Run(4);
+		Engine.Run(1);
+		Assert.Equal(("7", 0.4375f), (clock.clock.text, clock.calculateScore));
+		Engine.Run(3);
 		Assert.Equal(("4", 0.25f), (clock.clock.text, clock.calculateScore));
 		Engine.Run(4);
 		Assert.Equal(("0", 0f), (clock.clock.text, clock.calculateScore));

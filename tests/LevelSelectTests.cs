@@ -122,6 +122,7 @@ public class LevelSelectTests : GameTest
 		Levels(2).StartLevel(3);
 		Assert.Equal(22, Application.loadedLevel);
 
+		PlayerPrefs.SetInt("ScoreNumbersLevel3", 60);
 		ColorsLevelsManager levels = Levels(2);
 		levels.StartLevel(4);
 		Assert.Equal(22, Application.loadedLevel);

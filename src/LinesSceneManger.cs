@@ -20,6 +20,12 @@ public class LinesSceneManger : MonoBehaviour
     public int nextScene;
     public int GameLevel;
 
+    void Start()
+    {
+        PlayerPrefs.SetInt("LevelIs", GameLevel);
+        PlayerPrefs.Save();
+    }
+
     //this function being called from the buttons.
     ///if it is up button it sends 1, if down button->0
     public void checkIfRight(int upOrDown)

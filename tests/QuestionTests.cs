@@ -111,15 +111,28 @@ public class QuestionTests : GameTest
 	}
 
 	[Fact]
-	public void LinesSceneWantsWhetherMoreLinesMoveUpOrDown()
+	public void LinesSceneWantsWhetherMoreLinesMoveUpOrDownAndStoresItsLevel()
 	{
-		LinesSceneManger manager = Question(typeof(LinesSceneManger), QuestionScene(0));
-		for (int line = 0; line < 3; line++)
-			Scene.Add<LineMovement>("Line").speed = 1;
-		Engine.Run(0.5f);
-		int up = LineMovement.linesUpCounter > LineMovement.linesDownCounter ? 1 : 0;
-		// Button 2 sends 1 (up) and button 1 sends 0 (down).
-		AnswerWrongThenRight(button => manager.checkIfRight(button - 1), up + 1, manager.gameOver);
+		CatagorSceneMananger.catagorSet = 1;
+		// The lines pick their ways at random: play scenes until more went up in one and down in another.
+		bool[] seen = new bool[2];
+		while (!seen[0] || !seen[1])
+		{
+			PlayerPrefs.SetInt("LevelIs", 3);
+			LinesSceneManger manager = Question(typeof(LinesSceneManger), QuestionScene(0));
+			manager.GameLevel = 8;
+			LineMovement[] lines = { Scene.Add<LineMovement>("Line"), Scene.Add<LineMovement>("Line"), Scene.Add<LineMovement>("Line") };
+			foreach (LineMovement line in lines)
+				line.speed = 1;
+			Engine.Run(0.5f);
+			Assert.Equal(8, PlayerPrefs.GetInt("LevelIs"));
+			int up = lines.Count(line => line.transform.localPosition.y > 0) >= 2 ? 1 : 0;
+			seen[up] = true;
+			// Button 2 sends 1 (up) and button 1 sends 0 (down).
+			AnswerWrongThenRight(button => manager.checkIfRight(button - 1), up + 1, manager.gameOver);
+		}
+		Scene.Add<RestartButton>("RestartButton").restartButton();
+		Assert.Equal(445, Application.loadedLevel);
 	}
 
 	[Fact]

@@ -121,7 +121,7 @@ namespace UnityEngine
 	public class Transform : Component
 	{
 		public Vector3 localScale = new Vector3(1, 1, 1);
-		private Vector3 localPosition;
+		public Vector3 localPosition;
 
 		public void Translate(Vector3 translation)
 		{

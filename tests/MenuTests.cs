@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -9,6 +11,21 @@ public class MenuTests : GameTest
 		StartGame menu = Scene.Add<StartGame>("StartGame", "options", "muteButtonOff", "disableAdsButton");
 		Engine.Run(0.02f);
 		return menu;
+	}
+
+	/// <summary>
+	/// These addresses were opened one after another, each in full on a line of its own; GAME and
+	/// MAKER stand for the game's and its maker's names, one word each and the same wherever they stand.
+	/// </summary>
+	private void AssertOpened(params string[] addresses)
+	{
+		string pattern = "^Opening " + string.Join("\nOpening ", addresses.Select(Regex.Escape)) + "$";
+		foreach (string name in new[] { "GAME", "MAKER" })
+		{
+			int first = pattern.IndexOf(name);
+			pattern = pattern.Substring(0, first) + "(?<" + name + @">\w+)" + pattern.Substring(first + name.Length).Replace(name, @"\k<" + name + ">");
+		}
+		Assert.Matches(new Regex(pattern, RegexOptions.Multiline), printed.ToString());
 	}
 
 	[Fact]
@@ -71,7 +88,7 @@ public class MenuTests : GameTest
 	public void ShareFBOpensTheEscapedFeedDialogAndGives250CoinsASecondLater()
 	{
 		Welcome().ShareFB();
-		Assert.Contains("Opening https://www.facebook.com/dialog/feed?app_id=YOUR_FACEBOOK_APP_ID&link=http%3A%2F%2Fplay.google.com%2Fstore%2Fapps%2Fdetails%3Fid%3Dcom.CyraRen.AllQuiz&name=I%27m+playing+AllQuiz!+Can+you+bit+my+score%3F&caption=", printed.ToString());
+		AssertOpened("https://www.facebook.com/dialog/feed?app_id=YOUR_FACEBOOK_APP_ID&link=http%3A%2F%2Fplay.google.com%2Fstore%2Fapps%2Fdetails%3Fid%3Dcom.MAKER.GAME&name=I%27m+playing+GAME!+Can+you+bit+my+score%3F&caption=GAME+download+from+GooglePlay+&description=GAME+is+a+fun+high+paced+quiz+game%2C+meant+to+challenge+even+the+brightest+of+minds!&picture=http%3A%2F%2Fimages.example%2FLogo.png&redirect_uri=http%3A%2F%2Fwww.facebook.com");
 		Engine.Run(0.9f);
 		Assert.Equal(0, PlayerPrefs.GetInt("Coins"));
 		Engine.Run(0.2f);
@@ -85,9 +102,9 @@ public class MenuTests : GameTest
 		menu.Twitter();
 		menu.OpenFBPage();
 		menu.Rate();
-		Assert.Contains("Opening http://twitter.com/intent/tweet?text=I%27m+playin%27+%40AllQuiz+by+%40CyraRen+!+Get+it+on+%40GooglePlay&lang=en", printed.ToString());
-		Assert.Contains("Opening fb://page/YOUR_FACEBOOK_PAGE_ID", printed.ToString());
-		Assert.Contains("Opening market://details?id=com.CyraRen.AllQuiz", printed.ToString());
+		AssertOpened("http://twitter.com/intent/tweet?text=I%27m+playin%27+%40GAME+by+%40MAKER+!+Get+it+on+%40GooglePlay&lang=en",
+			"fb://page/YOUR_FACEBOOK_PAGE_ID",
+			"market://details?id=com.MAKER.GAME");
 	}
 
 	[Fact]

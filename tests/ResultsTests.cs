@@ -29,7 +29,9 @@ public class ResultsTests : GameTest
 	{
 		CatagorSceneMananger.catagorSet = 2;
 		PlayerPrefs.SetInt("LevelIs", 3);
-		GameOver(out Clock clock).restartButton();
+		RestartButton restart = GameOver(out Clock clock);
+		MusicManager.instance.inGameMusic.Play();
+		restart.restartButton();
 		Assert.Equal(22, Application.loadedLevel);
 		Assert.False(MusicManager.instance.inGameMusic.isPlaying);
 
@@ -38,8 +40,9 @@ public class ResultsTests : GameTest
 		GameOver(out clock).restartButton();
 		Assert.Equal(349, Application.loadedLevel);
 
+		restart = GameOver(out clock);
 		MusicManager.instance.inGameMusic.Play();
-		GameOver(out clock).levelSelectButton();
+		restart.levelSelectButton();
 		Assert.Equal(481, Application.loadedLevel);
 		Assert.False(MusicManager.instance.inGameMusic.isPlaying);
 

@@ -27,6 +27,7 @@ Scene.Add<Fading>("Fader");
 Engine.Run(0.1f);
 Console.WriteLine("Catagor: category 2");
 categories.GoToLevel(2);
+Engine.Run(0.9f);
 
 ColorsLevelsManager levels = Scene.Add<ColorsLevelsManager>("ColorsLevelsManager");
 Engine.Run(0.1f);

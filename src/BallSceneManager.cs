@@ -96,7 +96,7 @@ public class BallSceneManager : MonoBehaviour {
 			if(GameLevel > 5){
 				questionBalls.color = green;
 			}
-			questionBalls.text = "How many yellow balls are there?";
+			questionBalls.text = "How many red balls are there?";
 			RightAnswear = redBallCounter;
 		}
 		

@@ -1,9 +1,10 @@
 /*
  * Drives the category menu. Each category button calls GoToLevel, which records the choice in the
- * static catagorSet and loads scene index 481. Category 1 stays locked until PlayerPrefs holds
- * isSharedFacebook = 1; until then it opens the share window instead. The share button opens a
- * Facebook feed dialog in the browser, stores the unlock and closes the window a second later. The
- * back button and the Android Escape key both return to the Welcome scene.
+ * static catagorSet and, once the screen has faded, loads scene index 481. Category 1 stays locked
+ * until PlayerPrefs holds isSharedFacebook = 1; until then it opens the share window instead. The
+ * share button opens a Facebook feed dialog in the browser, stores the unlock and closes the window
+ * a second later. The back button (after the same fade) and the Android Escape key both return to
+ * the Welcome scene.
  */
 using UnityEngine;
 using System.Collections;
@@ -80,13 +81,11 @@ public class CatagorSceneMananger : MonoBehaviour {
 		}
 		
 		if (catagorSet == 2 ||catagorSet == 3 ||catagorSet == 4) {
-			StartCoroutine (fade ());
-			Application.LoadLevel (481);
+			StartCoroutine (fade (() => Application.LoadLevel (481)));
 		}
 
 		else if(catagorSet == 1 && PlayerPrefs.GetInt("isSharedFacebook") == 1){
-			StartCoroutine (fade ());
-			Application.LoadLevel (481);
+			StartCoroutine (fade (() => Application.LoadLevel (481)));
 		}
 		else{
 			shareWindow.SetActive(true);
@@ -95,18 +94,18 @@ public class CatagorSceneMananger : MonoBehaviour {
 	}
 
 	public void goBack(){
-		StartCoroutine (fade ());
-		Application.LoadLevel ("Welcome");
+		StartCoroutine (fade (() => Application.LoadLevel ("Welcome")));
 	}
 	
 	
 	
-	IEnumerator fade(){
-		// BeginFade(1) returns the fade length. A scene object named Fader carrying a Fading
-		// component must exist, or the lookup fails before any fade starts.
+	IEnumerator fade(System.Action loadLevel){
+		// BeginFade(1) returns the fade length; the scene loads once it has passed. A scene object
+		// named Fader carrying a Fading component must exist, or the lookup fails before any fade
+		// starts.
 		float fadeTime = GameObject.Find ("Fader").GetComponent<Fading> ().BeginFade (1);
 		yield return new WaitForSeconds (fadeTime);
-		
+		loadLevel ();
 	}
 	
 	void Update () {

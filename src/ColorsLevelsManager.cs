@@ -779,7 +779,7 @@ public class ColorsLevelsManager : MonoBehaviour
                 {
                     star1.SetActive(true);
                 }
-                if (PlayerPrefs.GetInt("ScoreShapesLevel1") > 30 && PlayerPrefs.GetInt("ScoreShapesLevel1") < 60)
+                if (PlayerPrefs.GetInt("ScoreShapesLevel1") > 30 && PlayerPrefs.GetInt("ScoreShapesLevel1") < 85)
                 {
                     star1.SetActive(true);
                     star2.SetActive(true);
@@ -1362,7 +1362,7 @@ public class ColorsLevelsManager : MonoBehaviour
             {
                 Application.LoadLevel(SceneToStart);
             }
-            if (PlayerPrefs.GetInt("MixItLevel2IsOpen") != 1 && SceneToStart == 373 && PlayerPrefs.GetInt("ScoreMixItLevel1") < 65 && SceneToStart == 373 || PlayerPrefs.GetInt("MixItLevel3IsOpen") != 1 && SceneToStart == 385 && PlayerPrefs.GetInt("ScoreMixItLevel2") < 65 && SceneToStart == 385 || PlayerPrefs.GetInt("MixItLevel4IsOpen") != 1 && SceneToStart == 397 && PlayerPrefs.GetInt("ScoreMixItLevel3") < 65 && SceneToStart == 397 || PlayerPrefs.GetInt("MixItLevel5IsOpen") != 1 && SceneToStart == 409 && PlayerPrefs.GetInt("ScoreMixItLevel4") < 65 && SceneToStart == 409 || PlayerPrefs.GetInt("MixItLevel6IsOpen") != 1 && SceneToStart == 421 && PlayerPrefs.GetInt("ScoreMixItLevel5") < 65 && SceneToStart == 421 || PlayerPrefs.GetInt("MixItLevel7IsOpen") != 1 && SceneToStart == 433 && PlayerPrefs.GetInt("ScoreMixItLevel6") < 65 && SceneToStart == 433 || PlayerPrefs.GetInt("MixItLevel8IsOpen") != 1 && SceneToStart == 445 && PlayerPrefs.GetInt("ScoreMixItLevel7") < 65 && SceneToStart == 445 || PlayerPrefs.GetInt("MixItLevel9IsOpen") != 1 && SceneToStart == 457 && PlayerPrefs.GetInt("ScoreMixItLevel8") < 65 && SceneToStart == 457 || PlayerPrefs.GetInt("MixItLevel10IsOpen") != 1 && SceneToStart == 469 && PlayerPrefs.GetInt("ScoreMixItLevel9") < 65 && SceneToStart == 469)
+            if (PlayerPrefs.GetInt("MixItLevel2IsOpen") != 1 && SceneToStart == 373 && PlayerPrefs.GetInt("ScoreMixItLevel1") <= 65 && SceneToStart == 373 || PlayerPrefs.GetInt("MixItLevel3IsOpen") != 1 && SceneToStart == 385 && PlayerPrefs.GetInt("ScoreMixItLevel2") <= 65 && SceneToStart == 385 || PlayerPrefs.GetInt("MixItLevel4IsOpen") != 1 && SceneToStart == 397 && PlayerPrefs.GetInt("ScoreMixItLevel3") <= 65 && SceneToStart == 397 || PlayerPrefs.GetInt("MixItLevel5IsOpen") != 1 && SceneToStart == 409 && PlayerPrefs.GetInt("ScoreMixItLevel4") <= 65 && SceneToStart == 409 || PlayerPrefs.GetInt("MixItLevel6IsOpen") != 1 && SceneToStart == 421 && PlayerPrefs.GetInt("ScoreMixItLevel5") <= 65 && SceneToStart == 421 || PlayerPrefs.GetInt("MixItLevel7IsOpen") != 1 && SceneToStart == 433 && PlayerPrefs.GetInt("ScoreMixItLevel6") <= 65 && SceneToStart == 433 || PlayerPrefs.GetInt("MixItLevel8IsOpen") != 1 && SceneToStart == 445 && PlayerPrefs.GetInt("ScoreMixItLevel7") <= 65 && SceneToStart == 445 || PlayerPrefs.GetInt("MixItLevel9IsOpen") != 1 && SceneToStart == 457 && PlayerPrefs.GetInt("ScoreMixItLevel8") <= 65 && SceneToStart == 457 || PlayerPrefs.GetInt("MixItLevel10IsOpen") != 1 && SceneToStart == 469 && PlayerPrefs.GetInt("ScoreMixItLevel9") <= 65 && SceneToStart == 469)
             {
                 ScoreMore(0);
 
@@ -1410,7 +1410,7 @@ public class ColorsLevelsManager : MonoBehaviour
             {
                 Application.LoadLevel(SceneToStart);
             }
-            if (PlayerPrefs.GetInt("NumbersLevel2IsOpen") != 1 && SceneToStart == 11 && PlayerPrefs.GetInt("ScoreNumbersLevel1") < 65 && SceneToStart == 11 || PlayerPrefs.GetInt("NumbersLevel3IsOpen") != 1 && SceneToStart == 22 && PlayerPrefs.GetInt("ScoreNumbersLevel2") < 65 && SceneToStart == 22 || PlayerPrefs.GetInt("NumbersLevel4IsOpen") != 1 && SceneToStart == 36 && PlayerPrefs.GetInt("ScoreNumbersLevel3") < 65 && SceneToStart == 36 || PlayerPrefs.GetInt("NumbersLevel5IsOpen") != 1 && SceneToStart == 50 && PlayerPrefs.GetInt("ScoreNumbersLevel4") < 65 && SceneToStart == 50 || PlayerPrefs.GetInt("NumbersLevel6IsOpen") != 1 && SceneToStart == 65 && PlayerPrefs.GetInt("ScoreNumbersLevel5") < 65 && SceneToStart == 65 || PlayerPrefs.GetInt("NumbersLevel7IsOpen") != 1 && SceneToStart == 81 && PlayerPrefs.GetInt("ScoreNumbersLevel6") < 65 && SceneToStart == 81 || PlayerPrefs.GetInt("NumbersLevel8IsOpen") != 1 && SceneToStart == 97 && PlayerPrefs.GetInt("ScoreNumbersLevel7") < 65 && SceneToStart == 97 || PlayerPrefs.GetInt("NumbersLevel9IsOpen") != 1 && SceneToStart == 113 && PlayerPrefs.GetInt("ScoreNumbersLevel8") < 65 && SceneToStart == 113 || PlayerPrefs.GetInt("NumbersLevel10IsOpen") != 1 && SceneToStart == 129 && PlayerPrefs.GetInt("ScoreNumbersLevel9") < 65 && SceneToStart == 129)
+            if (PlayerPrefs.GetInt("NumbersLevel2IsOpen") != 1 && SceneToStart == 11 && PlayerPrefs.GetInt("ScoreNumbersLevel1") <= 65 && SceneToStart == 11 || PlayerPrefs.GetInt("NumbersLevel3IsOpen") != 1 && SceneToStart == 22 && PlayerPrefs.GetInt("ScoreNumbersLevel2") <= 65 && SceneToStart == 22 || PlayerPrefs.GetInt("NumbersLevel4IsOpen") != 1 && SceneToStart == 36 && PlayerPrefs.GetInt("ScoreNumbersLevel3") <= 65 && SceneToStart == 36 || PlayerPrefs.GetInt("NumbersLevel5IsOpen") != 1 && SceneToStart == 50 && PlayerPrefs.GetInt("ScoreNumbersLevel4") <= 65 && SceneToStart == 50 || PlayerPrefs.GetInt("NumbersLevel6IsOpen") != 1 && SceneToStart == 65 && PlayerPrefs.GetInt("ScoreNumbersLevel5") <= 65 && SceneToStart == 65 || PlayerPrefs.GetInt("NumbersLevel7IsOpen") != 1 && SceneToStart == 81 && PlayerPrefs.GetInt("ScoreNumbersLevel6") <= 65 && SceneToStart == 81 || PlayerPrefs.GetInt("NumbersLevel8IsOpen") != 1 && SceneToStart == 97 && PlayerPrefs.GetInt("ScoreNumbersLevel7") <= 65 && SceneToStart == 97 || PlayerPrefs.GetInt("NumbersLevel9IsOpen") != 1 && SceneToStart == 113 && PlayerPrefs.GetInt("ScoreNumbersLevel8") <= 65 && SceneToStart == 113 || PlayerPrefs.GetInt("NumbersLevel10IsOpen") != 1 && SceneToStart == 129 && PlayerPrefs.GetInt("ScoreNumbersLevel9") <= 65 && SceneToStart == 129)
             {
                 ScoreMore(0);
             }
@@ -1453,7 +1453,7 @@ public class ColorsLevelsManager : MonoBehaviour
             {
                 Application.LoadLevel(SceneToStart);
             }
-            if (PlayerPrefs.GetInt("ColorsLevel2IsOpen") != 1 && SceneToStart == 157 && PlayerPrefs.GetInt("ScoreColorsLevel1") < 65 && SceneToStart == 157 || PlayerPrefs.GetInt("ColorsLevel3IsOpen") != 1 && SceneToStart == 169 && PlayerPrefs.GetInt("ScoreColorsLevel2") < 65 && SceneToStart == 169 || PlayerPrefs.GetInt("ColorsLevel4IsOpen") != 1 && SceneToStart == 181 && PlayerPrefs.GetInt("ScoreColorsLevel3") < 65 && SceneToStart == 181 || PlayerPrefs.GetInt("ColorsLevel5IsOpen") != 1 && SceneToStart == 193 && PlayerPrefs.GetInt("ScoreColorsLevel4") < 65 && SceneToStart == 193 || PlayerPrefs.GetInt("ColorsLevel6IsOpen") != 1 && SceneToStart == 205 && PlayerPrefs.GetInt("ScoreColorsLevel5") < 65 && SceneToStart == 205 || PlayerPrefs.GetInt("ColorsLevel7IsOpen") != 1 && SceneToStart == 217 && PlayerPrefs.GetInt("ScoreColorsLevel6") < 65 && SceneToStart == 217 || PlayerPrefs.GetInt("ColorsLevel8IsOpen") != 1 && SceneToStart == 229 && PlayerPrefs.GetInt("ScoreColorsLevel7") < 65 && SceneToStart == 229 || PlayerPrefs.GetInt("ColorsLevel9IsOpen") != 1 && SceneToStart == 241 && PlayerPrefs.GetInt("ScoreColorsLevel8") < 65 && SceneToStart == 241)
+            if (PlayerPrefs.GetInt("ColorsLevel2IsOpen") != 1 && SceneToStart == 157 && PlayerPrefs.GetInt("ScoreColorsLevel1") <= 65 && SceneToStart == 157 || PlayerPrefs.GetInt("ColorsLevel3IsOpen") != 1 && SceneToStart == 169 && PlayerPrefs.GetInt("ScoreColorsLevel2") <= 65 && SceneToStart == 169 || PlayerPrefs.GetInt("ColorsLevel4IsOpen") != 1 && SceneToStart == 181 && PlayerPrefs.GetInt("ScoreColorsLevel3") <= 65 && SceneToStart == 181 || PlayerPrefs.GetInt("ColorsLevel5IsOpen") != 1 && SceneToStart == 193 && PlayerPrefs.GetInt("ScoreColorsLevel4") <= 65 && SceneToStart == 193 || PlayerPrefs.GetInt("ColorsLevel6IsOpen") != 1 && SceneToStart == 205 && PlayerPrefs.GetInt("ScoreColorsLevel5") <= 65 && SceneToStart == 205 || PlayerPrefs.GetInt("ColorsLevel7IsOpen") != 1 && SceneToStart == 217 && PlayerPrefs.GetInt("ScoreColorsLevel6") <= 65 && SceneToStart == 217 || PlayerPrefs.GetInt("ColorsLevel8IsOpen") != 1 && SceneToStart == 229 && PlayerPrefs.GetInt("ScoreColorsLevel7") <= 65 && SceneToStart == 229 || PlayerPrefs.GetInt("ColorsLevel9IsOpen") != 1 && SceneToStart == 241 && PlayerPrefs.GetInt("ScoreColorsLevel8") <= 65 && SceneToStart == 241)
             {
                 ScoreMore(0);
             }
@@ -1496,11 +1496,16 @@ public class ColorsLevelsManager : MonoBehaviour
             {
                 Application.LoadLevel(SceneToStart);
             }
-            if (PlayerPrefs.GetInt("ShapesLevel2IsOpen") != 1 && SceneToStart == 265 && PlayerPrefs.GetInt("ScoreShapesLevel1") < 65 && SceneToStart == 265 || PlayerPrefs.GetInt("ShapesLevel3IsOpen") != 1 && SceneToStart == 277 && PlayerPrefs.GetInt("ScoreShapesLevel2") < 65 && SceneToStart == 277 || PlayerPrefs.GetInt("ShapesLevel4IsOpen") != 1 && SceneToStart == 289 && PlayerPrefs.GetInt("ScoreShapesLevel3") < 65 && SceneToStart == 289 || PlayerPrefs.GetInt("ShapesLevel5IsOpen") != 1 && SceneToStart == 301 && PlayerPrefs.GetInt("ScoreShapesLevel4") < 65 && SceneToStart == 301 || PlayerPrefs.GetInt("ShapesLevel6IsOpen") != 1 && SceneToStart == 313 && PlayerPrefs.GetInt("ScoreShapesLevel5") < 65 && SceneToStart == 313 || PlayerPrefs.GetInt("ShapesLevel7IsOpen") != 1 && SceneToStart == 325 && PlayerPrefs.GetInt("ScoreShapesLevel6") < 65 && SceneToStart == 325 || PlayerPrefs.GetInt("ShapesLevel8IsOpen") != 1 && SceneToStart == 337 && PlayerPrefs.GetInt("ScoreShapesLevel7") < 65 && SceneToStart == 337 || PlayerPrefs.GetInt("ShapesLevel9IsOpen") != 1 && SceneToStart == 349 && PlayerPrefs.GetInt("ScoreShapesLevel8") < 65 && SceneToStart == 349)
+            if (PlayerPrefs.GetInt("ShapesLevel2IsOpen") != 1 && SceneToStart == 265 && PlayerPrefs.GetInt("ScoreShapesLevel1") <= 65 && SceneToStart == 265 || PlayerPrefs.GetInt("ShapesLevel3IsOpen") != 1 && SceneToStart == 277 && PlayerPrefs.GetInt("ScoreShapesLevel2") <= 65 && SceneToStart == 277 || PlayerPrefs.GetInt("ShapesLevel4IsOpen") != 1 && SceneToStart == 289 && PlayerPrefs.GetInt("ScoreShapesLevel3") <= 65 && SceneToStart == 289 || PlayerPrefs.GetInt("ShapesLevel5IsOpen") != 1 && SceneToStart == 301 && PlayerPrefs.GetInt("ScoreShapesLevel4") <= 65 && SceneToStart == 301 || PlayerPrefs.GetInt("ShapesLevel6IsOpen") != 1 && SceneToStart == 313 && PlayerPrefs.GetInt("ScoreShapesLevel5") <= 65 && SceneToStart == 313 || PlayerPrefs.GetInt("ShapesLevel7IsOpen") != 1 && SceneToStart == 325 && PlayerPrefs.GetInt("ScoreShapesLevel6") <= 65 && SceneToStart == 325 || PlayerPrefs.GetInt("ShapesLevel8IsOpen") != 1 && SceneToStart == 337 && PlayerPrefs.GetInt("ScoreShapesLevel7") <= 65 && SceneToStart == 337 || PlayerPrefs.GetInt("ShapesLevel9IsOpen") != 1 && SceneToStart == 349 && PlayerPrefs.GetInt("ScoreShapesLevel8") <= 65 && SceneToStart == 349)
             {
                 ScoreMore(0);
             }
         }
+    }
+
+    void OnDestroy()
+    {
+        SupersonicEvents.onOfferwallAdCreditedEvent -= OfferwallAdCreditedEvent;
     }
 
     void OfferwallAdCreditedEvent(Dictionary<string, object> dict)
@@ -1560,7 +1565,7 @@ public class ColorsLevelsManager : MonoBehaviour
         ColorGiver();
         CoinsCount1.text = PlayerPrefs.GetInt("Coins").ToString();
         onlyHaveCoins.text = "You only have " + PlayerPrefs.GetInt("Coins").ToString() + " Coins";
-        if (PlayerPrefs.GetInt("Coins") >= 200)
+        if (PlayerPrefs.GetInt("Coins") >= 250)
         {
             getFreeCoins.SetActive(false);
         }

@@ -82,7 +82,7 @@ public class HowManyScene : MonoBehaviour
             if (GameLevel > 5)
             { questionPerson.color = blue; }
 
-            questionPerson.text = "How many yellow men do you see?";
+            questionPerson.text = "How many red men do you see?";
             RightAnsweatPerson = redPersonCounter;//put the right answear
         }
         if (questionColorGen == 3)

@@ -270,6 +270,10 @@ public class RestartButton : MonoBehaviour {
         SupersonicEvents.onRewardedVideoAdRewardedEvent += RewardedVideoAdRewardedEvent;
 
     }
+    void OnDestroy () {
+        SupersonicEvents.onOfferwallAdCreditedEvent -= OfferwallAdCreditedEvent;
+        SupersonicEvents.onRewardedVideoAdRewardedEvent -= RewardedVideoAdRewardedEvent;
+    }
 	// Update is called once per frame
 	void Update () {
         if (isRewardedVideoSuccess)

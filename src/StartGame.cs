@@ -27,6 +27,10 @@ public class StartGame : MonoBehaviour {
         SupersonicEvents.onOfferwallAdCreditedEvent += OfferwallAdCreditedEvent;
         coins.text = PlayerPrefs.GetInt("Coins").ToString();
     }
+    void OnDestroy()
+    {
+        SupersonicEvents.onOfferwallAdCreditedEvent -= OfferwallAdCreditedEvent;
+    }
     public void Play()
     {
           Application.LoadLevel("Catagor");

@@ -31,8 +31,8 @@ public class LevelSelectTests : GameTest
 		Object.DontDestroyOnLoad(fader);
 		menu.GoToLevel(3);
 		Assert.Equal(3, CatagorSceneMananger.catagorSet);
-		Assert.Equal(481, Application.loadedLevel);
 		Engine.Run(1);
+		Assert.Equal(481, Application.loadedLevel);
 		Assert.Equal(1, fader.fadeImage.color.a);
 	}
 
@@ -54,6 +54,7 @@ public class LevelSelectTests : GameTest
 		Engine.Run(0.2f);
 		Assert.False(menu.shareWindow.activeSelf);
 		menu.GoToLevel(1);
+		Engine.Run(0.82f);
 		Assert.Equal(481, Application.loadedLevel);
 	}
 
@@ -61,6 +62,7 @@ public class LevelSelectTests : GameTest
 	public void GoBackAndTheBackKeyLoadWelcome()
 	{
 		Categories().goBack();
+		Engine.Run(0.82f);
 		Assert.Equal("Welcome", Application.loadedLevelName);
 		Application.LoadLevel(0);
 		Categories();
@@ -134,8 +136,10 @@ public class LevelSelectTests : GameTest
 	{
 		ColorsLevelsManager levels = Levels(2);
 		levels.StartLevel(2);
-		PlayerPrefs.SetInt("Coins", 100);
+		// 220 coins are still short of the 250 that a level costs, so the free-coins panel stays.
+		PlayerPrefs.SetInt("Coins", 220);
 		levels.ScoreMore(1);
+		Engine.Run(0.02f);
 		Assert.True(levels.getFreeCoins.activeSelf);
 		Assert.Equal(0, PlayerPrefs.GetInt("NumbersLevel2IsOpen"));
 		levels.ScoreMore(4);

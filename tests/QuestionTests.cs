@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -66,36 +67,44 @@ public class QuestionTests : GameTest
 		AnswerWrongThenRight(mix.checkIfRightBall, Array.FindIndex(buttons, button => button.color.Equals(mix.rightAnswear.color)) + 1, mix.gameOver);
 	}
 
+	/// <summary>
+	/// The colour asked is picked at random, so this plays scenes of a counting question until each
+	/// of blue, red and green has been asked. Each is answered with how many of the objects made
+	/// show the sprite of the colour that the question names.
+	/// </summary>
+	private static void CountEachAskedColour<Gen>(Type type, int made, Func<Gen, Image> image, Func<dynamic, Text> question, Action<dynamic, int> check) where Gen : MonoBehaviour, new()
+	{
+		HashSet<string> asked = new HashSet<string>();
+		while (asked.Count < 3)
+		{
+			dynamic manager = Question(type, QuestionScene(0));
+			Gen[] gens = new Gen[made];
+			for (int gen = 0; gen < made; gen++)
+			{
+				gens[gen] = Scene.Add<Gen>(typeof(Gen).Name);
+				gens[gen].gameObject.AddComponent<Image>();
+			}
+			Engine.Run(0.02f);
+			Text asking = question(manager);
+			string colour = new[] { "blue", "red", "green" }.Single(asking.text.Contains);
+			asked.Add(colour);
+			int count = gens.Count(gen => image(gen).sprite == typeof(Gen).GetField(colour).GetValue(gen));
+			Text[] answers = { manager.answer1, manager.answer2, manager.answer3 };
+			GameObject gameOver = manager.gameOver;
+			AnswerWrongThenRight(button => check(manager, button), ButtonShowing(count, answers), gameOver);
+		}
+	}
+
 	[Fact]
 	public void BallSceneWantsHowManyBallsOfTheAskedColourBallGenMade()
 	{
-		BallSceneManager manager = Question(typeof(BallSceneManager), QuestionScene(0));
-		BallGen[] balls = new BallGen[7];
-		for (int ball = 0; ball < balls.Length; ball++)
-		{
-			balls[ball] = Scene.Add<BallGen>("Ball");
-			balls[ball].gameObject.AddComponent<Image>();
-		}
-		Engine.Run(0.02f);
-		string asked = manager.questionBalls.text;
-		int count = balls.Count(ball => ball.ballColorSprite.sprite == (asked.Contains("blue") ? ball.blue : asked.Contains("yellow") ? ball.red : ball.green));
-		AnswerWrongThenRight(manager.checkIfRightBall, ButtonShowing(count, manager.answer1, manager.answer2, manager.answer3), manager.gameOver);
+		CountEachAskedColour<BallGen>(typeof(BallSceneManager), 7, ball => ball.ballColorSprite, manager => manager.questionBalls, (manager, button) => manager.checkIfRightBall(button));
 	}
 
 	[Fact]
 	public void HowManySceneWantsHowManyPeopleInTheAskedColourPersonGenMade()
 	{
-		HowManyScene manager = Question(typeof(HowManyScene), QuestionScene(0));
-		PersonGen[] people = new PersonGen[6];
-		for (int person = 0; person < people.Length; person++)
-		{
-			people[person] = Scene.Add<PersonGen>("Person");
-			people[person].gameObject.AddComponent<Image>();
-		}
-		Engine.Run(0.02f);
-		string asked = manager.questionPerson.text;
-		int count = people.Count(person => person.personColorSprite.sprite == (asked.Contains("blue") ? person.blue : asked.Contains("yellow") ? person.red : person.green));
-		AnswerWrongThenRight(manager.checkIfRightPerson, ButtonShowing(count, manager.answer1, manager.answer2, manager.answer3), manager.gameOver);
+		CountEachAskedColour<PersonGen>(typeof(HowManyScene), 6, person => person.personColorSprite, manager => manager.questionPerson, (manager, button) => manager.checkIfRightPerson(button));
 	}
 
 	[Fact]

@@ -1516,8 +1516,8 @@ public class ColorsLevelsManager : MonoBehaviour
             PlayerPrefs.SetInt("FirstRunOfferWall", 1);
             dict["credits"] = 50;
         }
-        int score = PlayerPrefs.GetInt("Coins") + Convert.ToInt32(dict["credits"]);
-        PlayerPrefs.SetInt("Coins", score);
+        int coins = PlayerPrefs.GetInt("Coins") + Convert.ToInt32(dict["credits"]);
+        PlayerPrefs.SetInt("Coins", coins);
         PlayerPrefs.Save();
         dict["credits"] = 0;
 
@@ -1538,8 +1538,8 @@ public class ColorsLevelsManager : MonoBehaviour
             }
             else
             {
-                int score = PlayerPrefs.GetInt("Coins") - 250;
-                PlayerPrefs.SetInt("Coins", score);
+                int coins = PlayerPrefs.GetInt("Coins") - 250;
+                PlayerPrefs.SetInt("Coins", coins);
                 PlayerPrefs.Save();
                 scoreMore.SetActive(false);
                 LevelToReward();

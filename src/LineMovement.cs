@@ -6,7 +6,7 @@ public class LineMovement : MonoBehaviour
     private int movementR1;
     private int movementR2;
     public int speed;
-    int i;
+    int upOrDown;
     public static int linesUpCounter; 
     public static int linesDownCounter;
 
@@ -18,7 +18,7 @@ public class LineMovement : MonoBehaviour
         linesDownCounter = 0;
         movementR1 = Random.Range(-4, -2);//gen random number for movement one direction
         movementR2 = Random.Range(2, 4);//gen random number for movement other direction
-        i = Random.Range(0, 2);// 50%-50% chance to get movemnt up or down
+        upOrDown = Random.Range(0, 2);// 50%-50% chance to get movemnt up or down
     }
 
 
@@ -30,14 +30,14 @@ public class LineMovement : MonoBehaviour
         Vector2 movement2 = new Vector2(0, movementR1); // movement down/left
 
 
-        if (i == 0)
+        if (upOrDown == 0)
         {
             transform.Translate(movement2 * Time.deltaTime * speed);
             linesDownCounter++;//counter++ for final check
 
         }
 
-        if (i >= 1)
+        if (upOrDown >= 1)
         {
             transform.Translate(movement1 * Time.deltaTime * speed);
             linesUpCounter++;//counter++ for final check

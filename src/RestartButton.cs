@@ -224,9 +224,9 @@ public class RestartButton : MonoBehaviour {
                 {
                     Clock.Insatance.StartCoroutine(Clock.Insatance.clockTimer(11));
                 }
-                int taker = PlayerPrefs.GetInt("Coins");
-                taker = taker - 20;
-                PlayerPrefs.SetInt("Coins", taker);
+                int coins = PlayerPrefs.GetInt("Coins");
+                coins = coins - 20;
+                PlayerPrefs.SetInt("Coins", coins);
                 PlayerPrefs.Save();
                 KeepGoingScreen.SetActive(false);
                 gameOver.SetActive(false);   
@@ -254,14 +254,14 @@ public class RestartButton : MonoBehaviour {
      }
      void OfferwallAdCreditedEvent(Dictionary<string, object> dict)
      {
-         int i = PlayerPrefs.GetInt("FirstRunOfferWall");
-         if (i == 0)
+         int firstRunOfferWall = PlayerPrefs.GetInt("FirstRunOfferWall");
+         if (firstRunOfferWall == 0)
          {
              PlayerPrefs.SetInt("FirstRunOfferWall", 1);
              dict["credits"] = 50;
          }
-         int j = PlayerPrefs.GetInt("Coins") + System.Convert.ToInt32(dict["credits"]);
-         PlayerPrefs.SetInt("Coins", j);
+         int coins = PlayerPrefs.GetInt("Coins") + System.Convert.ToInt32(dict["credits"]);
+         PlayerPrefs.SetInt("Coins", coins);
          PlayerPrefs.Save();
          dict["credits"] = 0;
      }

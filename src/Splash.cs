@@ -25,10 +25,10 @@ public class Splash : MonoBehaviour {
 		Supersonic.Agent.reportAppStarted ();
 
 		string userId = SystemInfo.deviceUniqueIdentifier;
-		string override_Id = "YOUR_SUPERSONIC_APP_KEY";
-		Supersonic.Agent.initInterstitial (override_Id, userId);
-		Supersonic.Agent.initRewardedVideo (override_Id, userId);
-		Supersonic.Agent.initOfferwall (override_Id, userId);
+		string appKey = "YOUR_SUPERSONIC_APP_KEY";
+		Supersonic.Agent.initInterstitial (appKey, userId);
+		Supersonic.Agent.initRewardedVideo (appKey, userId);
+		Supersonic.Agent.initOfferwall (appKey, userId);
 		SupersonicConfig.Instance.setClientSideCallbacks(true);
 		// "FirstRun" reads 0 until it is set, so the 100 starting coins are granted only once.
 		if (PlayerPrefs.GetInt("FirstRun") == 0) 

@@ -170,14 +170,14 @@ public class StartGame : MonoBehaviour {
     }
     void OfferwallAdCreditedEvent(Dictionary<string, object> dict)
     {
-        int i = PlayerPrefs.GetInt("FirstRunOfferWall");
-        if(i ==0)
+        int firstRunOfferWall = PlayerPrefs.GetInt("FirstRunOfferWall");
+        if(firstRunOfferWall ==0)
         {
             PlayerPrefs.SetInt("FirstRunOfferWall", 1);
             dict["credits"] = 50;
         }
-        int j = PlayerPrefs.GetInt("Coins") + System.Convert.ToInt32(dict["credits"]);
-        PlayerPrefs.SetInt("Coins",j);
+        int coins = PlayerPrefs.GetInt("Coins") + System.Convert.ToInt32(dict["credits"]);
+        PlayerPrefs.SetInt("Coins",coins);
         PlayerPrefs.Save();
         dict["credits"] = 0;
     }

@@ -35,7 +35,7 @@ public class TranSceneManager : MonoBehaviour
 	/// Counter shown in Score; Update raises it once per frame up to the scaled score, and the star
 	/// and ding checks both read and advance it.
 	/// </summary>
-	private int i;
+	private int scoreCounter;
 
 
 	// Use this for initialization
@@ -672,8 +672,8 @@ public class TranSceneManager : MonoBehaviour
 	/// </summary>
 	IEnumerator runScoreUp()
 	{
-		i++;
-		Score.text = "Score: " + i;
+		scoreCounter++;
+		Score.text = "Score: " + scoreCounter;
 		yield return new WaitForSeconds (0.55f);
 	}
 	void Update()
@@ -681,7 +681,7 @@ public class TranSceneManager : MonoBehaviour
 		// Counting continues while the counter is at or below the score and under 100, so it never
 		// passes 100. With a score of 70 the last increment happens at 70, leaving the counter at
 		// 71.
-		if (i <= Clock.score && i < 100) 
+		if (scoreCounter <= Clock.score && scoreCounter < 100) 
 		{
 			StartCoroutine (runScoreUp ());
 		}
@@ -689,11 +689,11 @@ public class TranSceneManager : MonoBehaviour
 		// Any counter value up to 30 switches the first star on, and that includes the first
 		// frame, so star one appears as soon as counting starts. At exactly 10 the counter gets an
 		// extra step, so the ding plays once and the next displayed number is 12.
-		if (i <= 30)
+		if (scoreCounter <= 30)
 		{
-			if (i== 10)
+			if (scoreCounter== 10)
 			{
-				i++;
+				scoreCounter++;
 				MusicManager.instance.Ding ();
 			}
 			star1.SetActive (true);
@@ -701,18 +701,18 @@ public class TranSceneManager : MonoBehaviour
 		// At 60 the second star joins the first, with a ding. The extra increment moves the
 		// counter off 60 so the ding does not repeat in later frames, which also means 61 is never
 		// displayed.
-		if (i == 60) 
+		if (scoreCounter == 60) 
 		{
-			i++;
+			scoreCounter++;
 			MusicManager.instance.Ding ();
 			star1.SetActive (true);
 			star2.SetActive (true);
 		}
 		// At 85 all three stars show, with the same one-time ding and skipped number.
-		if (i == 85) 
+		if (scoreCounter == 85) 
 		{      
 			MusicManager.instance.Ding ();
-			i++;
+			scoreCounter++;
          	star1.SetActive (true);
 			star2.SetActive (true);
 			star3.SetActive (true);

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 35 to 39: the clock, the countdown, the buzzer, the music and the fade.</summary>
+/// <summary>The clock, the countdown, the buzzer, the music and the fade.</summary>
 public class ClockTests : GameTest
 {
 	[Fact]

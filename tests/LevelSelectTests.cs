@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-/// <summary>Jobs 11 to 18: the category menu, Catagor, and the level select, 481.</summary>
+/// <summary>The category menu, Catagor, and the level select, 481.</summary>
 public class LevelSelectTests : GameTest
 {
 	private static CatagorSceneMananger Categories()

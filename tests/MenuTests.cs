@@ -3,7 +3,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 to 10: the Splash scene and the main menu, Welcome.</summary>
+/// <summary>The Splash scene and the main menu, Welcome.</summary>
 public class MenuTests : GameTest
 {
 	private static StartGame Welcome()

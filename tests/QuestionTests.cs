@@ -6,7 +6,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 19 to 34: each question scene builds its question in Start and checks the pressed button.
+/// Each question scene builds its question in Start and checks the pressed button.
 /// </summary>
 public class QuestionTests : GameTest
 {

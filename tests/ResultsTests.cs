@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 40 to 43: the game-over screen (RestartButton) and the results (TranSceneManager).</summary>
+/// <summary>The game-over screen (RestartButton) and the results (TranSceneManager).</summary>
 public class ResultsTests : GameTest
 {
 	private static RestartButton GameOver(out Clock clock)
